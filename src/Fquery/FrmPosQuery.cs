@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace JalveNo.Fquery
+{
+    public class FrmPosQuery : Form
+    {
+    }
+}

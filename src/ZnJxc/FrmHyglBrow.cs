@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ZnJxc.Ihygl
+{
+    public class FrmHyglBrow : Form
+    {
+    }
+}

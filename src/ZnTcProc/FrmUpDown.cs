@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ZnTcProc.MyForm
+{
+    public class FrmUpDown : Form
+    {
+    }
+}
