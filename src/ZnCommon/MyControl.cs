@@ -101,6 +101,10 @@ namespace ZnCommon.MyControl
                         view.Columns[hidden].Visible = false;
                     }
                     view.Columns["ZD"].ReadOnly = true;
+                    view.Columns["ZD"].HeaderText = "字段";
+                    view.Columns["MC"].HeaderText = "标题";
+                    view.Columns["KD"].HeaderText = "宽度";
+                    view.Columns["XS"].HeaderText = "显示";
                 };
                 if (frm.ShowDialog() != DialogResult.OK)
                 {

@@ -4,6 +4,8 @@ using MySqlConnector;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnPub;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace JalveNo.Tests
 {
     /// <summary>
