@@ -518,6 +518,7 @@ namespace JalveNo.Frm
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.CancelButton = this.ButCanel;
             this.Text = "快捷键设置";
             this.Load += new System.EventHandler(this.FrmKeySet_Load);
             this.Shown += new System.EventHandler(this.FrmKeySet_Shown);

@@ -135,8 +135,8 @@ namespace JalveNo.Tests
             else ((Button)c).PerformClick();
         }
 
-        /// <summary>A key pressed with the form's KeyPreview.</summary>
-        public static void Key(Form f, Keys key)
+        /// <summary>A key pressed on a control (on a form: with its KeyPreview).</summary>
+        public static void Key(Control f, Keys key)
         {
             Call(f, "OnKeyDown", new KeyEventArgs(key));
         }
