@@ -20,7 +20,8 @@ namespace JalveNo.Tests
         {
             DataPublic._znrw.IniWriteN("dbconfig.ini", "Database", "jalveno_test");
             DataPublic._znrw.IniWriteN("dbconfig.ini", "ZbDatabase", "jalveno_test_zb");
-            DataPublic._znrw.IniWriteN("dbconfig.ini", "ZbServer", "127.0.0.1");
+            DataPublic._znrw.IniWriteN("dbconfig.ini", "ZbPort", "3306");
+            DataPublic._znrw.IniWriteN("dbconfig.ini", "QxPort", "drawer.bin");
             string schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql"));
             foreach (string db in new[] { "jalveno_test", "jalveno_test_zb" })
             {

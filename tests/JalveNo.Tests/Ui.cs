@@ -27,10 +27,10 @@ namespace JalveNo.Tests
             return new Step { Fits = f => f is T, Act = f => act((T)f) };
         }
 
-        /// <summary>A message box whose text holds the given text.</summary>
-        public static Step Msg(string text)
+        /// <summary>A message box whose text holds the given text, answered with OK or another button.</summary>
+        public static Step Msg(string text, DialogResult answer = DialogResult.OK)
         {
-            return new Step { Fits = f => IsMessage(f) && MessageText(f).Contains(text), Act = f => f.Close() };
+            return new Step { Fits = f => IsMessage(f) && MessageText(f).Contains(text), Act = f => f.DialogResult = answer };
         }
 
         public static void Run(Action start, params Step[] steps)
@@ -110,7 +110,8 @@ namespace JalveNo.Tests
                 FieldInfo fi = t.GetField(name, Any | BindingFlags.DeclaredOnly);
                 if (fi != null) return (T)fi.GetValue(o);
             }
-            return (T)(object)((Control)o).Controls.Find(name, true).First();
+            Control[] found = ((Control)o).Controls.Find(name, true);
+            return (T)(found.Length > 0 ? found[0] : (object)((Control)o).Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == name));
         }
 
         public static object Call(object o, string method, params object[] args)
