@@ -51,11 +51,11 @@ namespace JalveNo.Fquery
         {
             var top = new MyPanel { Dock = DockStyle.Top, Height = 40, BackColor = Color.Transparent };
             top.Controls.Add(new Label { Text = "日期", Location = new Point(10, 12), AutoSize = true, BackColor = Color.Transparent });
-            dtFrom = new DateTimePicker { Name = "dtFrom", Format = DateTimePickerFormat.Short, Location = new Point(50, 8), Width = 110 };
+            dtFrom = new DateTimePicker { Name = "dtFrom", Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy-MM-dd", Location = new Point(50, 8), Width = 110 };
             top.Controls.Add(new Label { Text = "至", Location = new Point(165, 12), AutoSize = true, BackColor = Color.Transparent });
-            dtTo = new DateTimePicker { Name = "dtTo", Format = DateTimePickerFormat.Short, Location = new Point(190, 8), Width = 110 };
-            rbXs = new RadioButton { Name = "rbXs", Text = "销售", Checked = true, Location = new Point(320, 10), AutoSize = true, BackColor = Color.Transparent };
-            rbTh = new RadioButton { Name = "rbTh", Text = "退货", Location = new Point(380, 10), AutoSize = true, BackColor = Color.Transparent };
+            dtTo = new DateTimePicker { Name = "dtTo", Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy-MM-dd", Location = new Point(190, 8), Width = 110 };
+            rbXs = new RadioButton { Name = "rbXs", Text = "销售", Checked = true, Location = new Point(320, 10), Width = 55, BackColor = Color.Transparent };
+            rbTh = new RadioButton { Name = "rbTh", Text = "退货", Location = new Point(380, 10), Width = 55, BackColor = Color.Transparent };
             ButQuery = new Button { Name = "ButQuery", Text = "查询", Location = new Point(450, 7), Size = new Size(75, 26) };
             ButQuery.Click += ButQuery_Click;
             top.Controls.AddRange(new Control[] { dtFrom, dtTo, rbXs, rbTh, ButQuery });
@@ -75,6 +75,7 @@ namespace JalveNo.Fquery
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "销售明细";
+            Load += ButQuery_Click;
             KeyDown += FrmPosQuery_KeyDown;
         }
     }

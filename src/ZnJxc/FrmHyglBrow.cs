@@ -116,7 +116,7 @@ namespace ZnJxc.Ihygl
 
         private void AddButton(string name, string text, EventHandler click)
         {
-            var button = new ToolStripButton(text) { Name = name, Margin = new Padding(5) };
+            var button = new ToolStripButton(text) { Name = name };
             button.Click += click;
             toolStrip1.Items.Add(button);
         }
@@ -130,15 +130,16 @@ namespace ZnJxc.Ihygl
             AddButton("ButCz", "充值[F4]", (s, e) => AddDoc("JC_HYCZB", "CZ", new[] { "会员充值", "收取现金", "充值金额" }));
             AddButton("ButDx", "兑现[F5]", (s, e) => AddDoc("JC_HYJFDX", "DX", new[] { "积分兑现", "兑现积分", "支付现金" }));
             AddButton("ButExit", "返回[ESC]", (s, e) => Close());
-            toolStrip1.Items.Add(new ToolStripLabel("　查找"));
-            var host = new ToolStripControlHost(tSearch = new TextBox { Name = "tSearch", Width = 150 });
-            toolStrip1.Items.Add(host);
+            var search = new MyPanel { Dock = DockStyle.Top, Height = 32 };
+            search.Controls.Add(new Label { Text = "查找(卡号/姓名/手机)", Location = new Point(10, 8), AutoSize = true });
+            search.Controls.Add(tSearch = new TextBox { Name = "tSearch", Location = new Point(150, 5), Width = 180 });
             tSearch.TextChanged += Query;
             myC1FlexGrid1 = new MyC1FlexGrid { Dock = DockStyle.Fill, Font = new Font("微软雅黑", 9F) };
             myC1FlexGrid1.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
             myC1FlexGrid1.MouseDoubleClick += (s, e) => { if (Current != null) Edit(Current); };
             ClientSize = new Size(784, 470);
             Controls.Add(myC1FlexGrid1);
+            Controls.Add(search);
             Controls.Add(toolStrip1);
             Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
             KeyPreview = true;

@@ -81,5 +81,25 @@ namespace JalveNo.Tests
             Assert.Contains("结帐,F9,120\t", lr);
             Assert.Contains("钱箱,无,0\t", lr);
         }
+
+        [Fact]
+        public void ParkedSaleComesBackAndItsLinesChangeAndTheLockWantsThePassword()
+        {
+            Products();
+            string shown = null;
+            Ui.Step key(Keys k) => Ui.On<FrmPosXsEdit>(f => Ui.Key(f, k));
+            Ui.Step type(string text) => Ui.On<FrmInput>(f => { Ui.Set(f, "t0", text); Ui.Click(f, "ButOk"); });
+            HandoverTests.FromMenu(Keys.D1,
+                key(Keys.F8), Ui.Msg("没有挂单!"), Add("SP01"), key(Keys.F7),
+                Add("SP02"), key(Keys.F8), Ui.Msg("请先挂单或结帐当前单据!"), key(Keys.Delete),
+                key(Keys.F8), key(Keys.F6), type("4"), key(Keys.F10), type("9"), type("123"),
+                Ui.On<FrmPosXsEdit>(f =>
+                {
+                    var g = Ui.Get<C1.Win.C1FlexGrid.C1FlexGrid>(f, "myC1FlexGrid1");
+                    shown = g.Rows.Count + " " + g[1, "SPBM"] + " " + g[1, "SL"] + " " + g[1, "JE"] + " " + Ui.Get<Label>(f, "lHj").Text + " " + Ui.Get<Control>(f, "myPanel1").Visible;
+                    f.Close();
+                }));
+            Assert.Equal("3 SP01 4 14.00 应收：14.00 True", shown);
+        }
     }
 }

@@ -43,7 +43,7 @@ namespace JalveNo.Tests
             var timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.DialogResult == DialogResult.None);
                 if (top == null) return;
                 if (IsMessage(top) && !Messages.Contains(MessageText(top)))
                 {
