@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using SkqExtensions;
 using ZnCommon.MyControl;
 
@@ -22,8 +21,6 @@ namespace JalveNo.Frm
             _ye = ye;
             _sale = sale;
             Boxes[0].ReadOnly = true;
-            ((Button)Controls["ButOk"]).DialogResult = DialogResult.None;
-            Controls["ButOk"].Click += ButOk_Click;
             Shown += (s, e) => Boxes[4].Focus();
         }
 
@@ -33,7 +30,7 @@ namespace JalveNo.Frm
         public decimal Xj { get; private set; }
         public decimal Tje { get; private set; }
 
-        private void ButOk_Click(object sender, EventArgs e)
+        protected override bool Accept()
         {
             Sk = SkqConvert.ToDecimal(Boxes[1].Text);
             Czk = SkqConvert.ToDecimal(Boxes[2].Text);
@@ -55,8 +52,9 @@ namespace JalveNo.Frm
             else
             {
                 Tje = cash - Xj;
-                DialogResult = DialogResult.OK;
+                return true;
             }
+            return false;
         }
     }
 }

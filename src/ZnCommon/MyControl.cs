@@ -142,7 +142,8 @@ namespace ZnCommon.MyControl
                 Boxes[i] = new TextBox { Name = "t" + i, Location = new Point(110, 12 + i * 32), Width = 180, Text = i < values.Length ? values[i] : "", UseSystemPasswordChar = labels[i].Contains("密码") };
                 Controls.Add(Boxes[i]);
             }
-            var ok = new Button { Name = "ButOk", Text = "确定", Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.OK };
+            var ok = new Button { Name = "ButOk", Text = "确定", Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            ok.Click += (s, e) => { if (Accept()) DialogResult = DialogResult.OK; };
             var cancel = new Button { Name = "ButCancel", Text = "取消[ESC]", Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
             ClientSize = new Size(310, 60 + labels.Length * 32);
             ok.Location = new Point(ClientSize.Width - 180, ClientSize.Height - 35);
@@ -151,6 +152,12 @@ namespace ZnCommon.MyControl
             Controls.Add(cancel);
             AcceptButton = ok;
             CancelButton = cancel;
+        }
+
+        /// <summary>Checks the values when 确定 is pressed: the dialog closes with OK only when this is true.</summary>
+        protected virtual bool Accept()
+        {
+            return true;
         }
 
         /// <summary>Asks for the values; null when cancelled.</summary>

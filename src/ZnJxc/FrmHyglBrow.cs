@@ -164,11 +164,9 @@ namespace ZnJxc.Ihygl
             : base(id == 0 ? "新增会员" : "修改会员", new[] { "会员卡号", "姓名", "手机", "生日(yyyy-MM-dd)", "折扣(%)" }, values.Length > 0 ? values : new[] { "", "", "", "", "100" })
         {
             _id = id;
-            ((Button)Controls["ButOk"]).DialogResult = DialogResult.None;
-            Controls["ButOk"].Click += ButOk_Click;
         }
 
-        private void ButOk_Click(object sender, EventArgs e)
+        protected override bool Accept()
         {
             var run = new RunSqlCommon();
             DateTime sr;
@@ -194,8 +192,9 @@ namespace ZnJxc.Ihygl
                 string sql = _id == 0 ? "INSERT INTO JC_HYXXB (BM,XM,SJ,SR,ZK) VALUES (@p0,@p1,@p2,@p3,@p4)"
                     : "UPDATE JC_HYXXB SET BM=@p0,XM=@p1,SJ=@p2,SR=@p3,ZK=@p4 WHERE ID=@p5";
                 run.ExecuteNonQuery(sql, Boxes[0].Text.Trim(), Boxes[1].Text.Trim(), Boxes[2].Text.Trim(), Boxes[3].Text.Trim(), zk, _id);
-                DialogResult = DialogResult.OK;
+                return true;
             }
+            return false;
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using System.Windows.Forms;
 using SkqExtensions;
@@ -17,14 +16,12 @@ namespace ZnTcProc.MyForm
         {
             AcceptButton = null;
             Controls["ButOk"].Text = "登录";
-            Controls["ButOk"].Click += ButOk_Click;
-            ((Button)Controls["ButOk"]).DialogResult = DialogResult.None;
             Controls["ButCancel"].Text = "退出[ESC]";
             Boxes[0].KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Boxes[1].Focus(); };
-            Boxes[1].KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) ButOk_Click(s, e); };
+            Boxes[1].KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) ((Button)Controls["ButOk"]).PerformClick(); };
         }
 
-        private void ButOk_Click(object sender, EventArgs e)
+        protected override bool Accept()
         {
             DataTable dt = new RunSqlCommon().GetDataTable("SELECT BM,XM,MM FROM SY_USER WHERE BM=@p0", Boxes[0].Text.Trim());
             if (dt.Rows.Count == 0)
@@ -42,8 +39,9 @@ namespace ZnTcProc.MyForm
             {
                 DataPublic._znrw.IniWriteN("tempconfig.ini", "UserBm", dt.Rows[0]["BM"].ToString());
                 DataPublic._znrw.IniWriteN("tempconfig.ini", "UserXm", dt.Rows[0]["XM"].ToString());
-                DialogResult = DialogResult.OK;
+                return true;
             }
+            return false;
         }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-using System.Windows.Forms;
 using SkqExtensions;
 using ZnCommon.MyControl;
 using ZnDatabaseConnection;
@@ -16,11 +14,9 @@ namespace ZnTcProc.MyForm
         public FrmPassEdit(string bm) : base("修改密码", new[] { "原密码", "新密码", "确认新密码" })
         {
             _bm = bm;
-            ((Button)Controls["ButOk"]).DialogResult = DialogResult.None;
-            Controls["ButOk"].Click += ButOk_Click;
         }
 
-        private void ButOk_Click(object sender, EventArgs e)
+        protected override bool Accept()
         {
             var run = new RunSqlCommon();
             var dt = run.GetDataTable("SELECT MM FROM SY_USER WHERE BM=@p0", _bm);
@@ -36,8 +32,9 @@ namespace ZnTcProc.MyForm
             {
                 run.ExecuteNonQuery("UPDATE SY_USER SET MM=@p0 WHERE BM=@p1", Boxes[1].Text, _bm);
                 SkqMess.Message("密码修改成功!");
-                DialogResult = DialogResult.OK;
+                return true;
             }
+            return false;
         }
     }
 }
