@@ -144,6 +144,7 @@ namespace JalveNo
         {
             var frm = new FrmPosQuery();
             frm.ShowDialog();
+            frm.Dispose();
             textBox1.Focus();
         }
 

@@ -34,6 +34,7 @@ namespace JalveNo.Fquery
 
         private readonly string _strUser = ZnDatabaseConnection.ZnPub.DataPublic._znrw.IniReadN("tempconfig.ini", "UserXm"); //操作员
         private string strWhere;
+        private readonly Hashtable _htMaxId = new Hashtable(); //载入时各表计入合计的最大ID
         /// <summary>
         /// 初始化函数
         /// </summary>
@@ -47,12 +48,15 @@ namespace JalveNo.Fquery
             this.Text = this.Text + "--" + _strUser;
             
             // Built once on load and reused by the save's UPDATE, so the documents marked settled
-            // are picked by the same operator and empty-JSSJ filter as the totals shown here.
+            // are picked by the same operator and empty-JSSJ filter as the totals shown here. The
+            // UPDATE also stops at each table's highest ID counted here, so a document recorded
+            // while the form is open is left for the next handover.
             strWhere = string.Format("CZY='{0}' AND (JSSJ='' OR JSSJ IS NULL)", (_strUser ?? "").Replace("'", "''"));
-            DataTable dtCzb = MySql.GetDataTable("COUNT(ID) AS DS1, SUM(SSJE) AS CZJE1,(SUM(CZJE)- SUM(SSJE)) AS JLJE1", "JC_HYCZB", strWhere);
-            DataTable dtJfdx = MySql.GetDataTable("COUNT(ID) AS DS1,SUM(CZJE) AS DXJE1", "JC_HYJFDX", strWhere);
-            DataTable dtQt = MySql.GetDataTable("COUNT(ID) AS DS1,SUM(JE) AS JE1,SUM(ZKK) AS ZKK1,SUM(HJ) AS HJ1,SUM(TJE) AS TJE1,SUM(ZF_XJ) AS ZF_XJ1,SUM(ZF_SK) AS ZF_SK1,SUM(ZF_CZK) AS ZF_CZK1,SUM(ZF_DJQ) AS ZF_DJQ1", "XK_ZB", strWhere);
-            DataTable dtQttd = MySql.GetDataTable("COUNT(ID) AS DS1,SUM(JE) AS JE1,SUM(ZKK) AS ZKK1,SUM(HJ) AS HJ1,SUM(TJE) AS TJE1,SUM(ZF_XJ) AS ZF_XJ1,SUM(ZF_SK) AS ZF_SK1,SUM(ZF_CZK) AS ZF_CZK1,SUM(ZF_DJQ) AS ZF_DJQ1", "XT_ZB", strWhere);
+            DataTable dtCzb = MySql.GetDataTable("COUNT(ID) AS DS1, SUM(SSJE) AS CZJE1,(SUM(CZJE)- SUM(SSJE)) AS JLJE1, MAX(ID) AS MAXID", "JC_HYCZB", strWhere);
+            DataTable dtJfdx = MySql.GetDataTable("COUNT(ID) AS DS1,SUM(CZJE) AS DXJE1, MAX(ID) AS MAXID", "JC_HYJFDX", strWhere);
+            DataTable dtQt = MySql.GetDataTable("COUNT(ID) AS DS1,SUM(JE) AS JE1,SUM(ZKK) AS ZKK1,SUM(HJ) AS HJ1,SUM(TJE) AS TJE1,SUM(ZF_XJ) AS ZF_XJ1,SUM(ZF_SK) AS ZF_SK1,SUM(ZF_CZK) AS ZF_CZK1,SUM(ZF_DJQ) AS ZF_DJQ1, MAX(ID) AS MAXID", "XK_ZB", strWhere);
+            DataTable dtQttd = MySql.GetDataTable("COUNT(ID) AS DS1,SUM(JE) AS JE1,SUM(ZKK) AS ZKK1,SUM(HJ) AS HJ1,SUM(TJE) AS TJE1,SUM(ZF_XJ) AS ZF_XJ1,SUM(ZF_SK) AS ZF_SK1,SUM(ZF_CZK) AS ZF_CZK1,SUM(ZF_DJQ) AS ZF_DJQ1, MAX(ID) AS MAXID", "XT_ZB", strWhere);
+            foreach (DataTable dt in new[] { dtCzb, dtJfdx, dtQt, dtQttd }) _htMaxId[dt.TableName] = dt.Rows[0]["MAXID"].ToInt();
             // "1=2" matches no rows, so this yields an empty table with the detail schema.
             _dtQuery1 = MySql.GetDataTable("*", _strTable1, "1=2");
             QueryRowAdd(dtQt.Rows[0], "前台销售单");
@@ -192,13 +196,14 @@ namespace JalveNo.Fquery
             _dtQuery1.Rows.Clear();
 
             // Runs after the header and detail rows are written. The same strSjDate is written to
-            // the handover's jssj, which ties these documents to that handover.
+            // the handover's jssj, which ties these documents to that handover; only those counted
+            // on load (ID up to the highest then) are marked.
             string[] strTables = { "JC_HYCZB", "JC_HYJFDX", "XK_ZB", "XT_ZB" };
             foreach (string strTableName in strTables)
             {
-                string sqlStr = string.Format("UPDATE {0} SET JSSJ='{1}' WHERE {2}",
+                string sqlStr = string.Format("UPDATE {0} SET JSSJ='{1}' WHERE {2} AND ID<={3}",
                     strTableName,
-                    strSjDate, strWhere);
+                    strSjDate, strWhere, _htMaxId[strTableName]);
                 _runsqlcommon.ExecuteNonQuery(sqlStr);
             }
 

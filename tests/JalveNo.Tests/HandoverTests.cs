@@ -46,6 +46,8 @@ namespace JalveNo.Tests
                 {
                     var g = Ui.Get<C1FlexGrid>(f, "myC1FlexGrid1");
                     shown = string.Join(";", Enumerable.Range(0, g.Rows.Count).Select(r => g[r, 0] + "," + g[r, "DJLX"] + "," + g[r, "DS"] + "," + g[r, "HXJ"]));
+                    // recorded while the form is open: left for the next handover
+                    Db.Run.ExecuteNonQuery("INSERT INTO XK_ZB (DH,CZY,JE,HJ,ZF_XJ,JSSJ) VALUES ('XK4','管理员',40,40,40,'')");
                     Ui.Key(f, Keys.F1);
                 }),
                 Ui.Msg("数据保存成功!"),
@@ -62,6 +64,7 @@ namespace JalveNo.Tests
             string dh = "JX" + ZnGeneral.GetServerTime().ToString("yyyyMMdd") + "0001";
             Assert.Equal("5 340.00 30.00 310.00", string.Join(" ", Db.Run.GetDataTable("SELECT DS,SXJ,TXJ,HXJ FROM JS_POSZB WHERE DH=@p0", dh).Rows[0].ItemArray));
             Assert.Equal(4L, Db.Value("SELECT COUNT(*) FROM JS_POSMX WHERE DH=@p0", dh));
+            Assert.Equal("", Db.Value("SELECT JSSJ FROM XK_ZB WHERE DH='XK4'"));
             Assert.Equal(5L, Db.Value("SELECT COUNT(*) FROM (SELECT JSSJ FROM XK_ZB UNION ALL SELECT JSSJ FROM XT_ZB UNION ALL SELECT JSSJ FROM JC_HYCZB UNION ALL SELECT JSSJ FROM JC_HYJFDX) A WHERE JSSJ=(SELECT JSSJ FROM JS_POSZB)"));
             Assert.Equal(new byte[] { 0x1B, 0x70, 0x00, 0x19, 0xFA }, File.ReadAllBytes(drawer));
             for (int i = 0; i < 100 && (!Directory.Exists(pdfDir) || Directory.GetFiles(pdfDir).Length == pdfs); i++) System.Threading.Thread.Sleep(200);
