@@ -42,7 +42,7 @@ namespace JalveNo
         {
             InitializeComponent();
         }
-        private void Form1_Load(object sender, EventArgs e)
+        private void FrmPosMain_Load(object sender, EventArgs e)
         {
             CheckForIllegalCrossThreadCalls = false;
             Init();
@@ -318,7 +318,7 @@ namespace JalveNo
             MinimumSize = new Size(540, 380);
             Name = "FrmPosMain";
             StartPosition = FormStartPosition.CenterScreen;
-            Load += Form1_Load;
+            Load += FrmPosMain_Load;
             Shown += FrmPosMain_Shown;
             KeyDown += FrmPosMain_KeyDown;
             statusStrip1.ResumeLayout(false);
