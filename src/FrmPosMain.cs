@@ -25,17 +25,17 @@ namespace JalveNo
         private ToolStripStatusLabel Lczy;
         private ToolStripStatusLabel toolStripStatusLabel2;
         private ToolStripStatusLabel Lsr;
-        private ButtonFrame buttonFrame1;
+        private ButtonFrame ButXs;
         private TextBox textBox1;
-        private ButtonFrame buttonFrame2;
-        private ButtonFrame buttonFrame3;
-        private ButtonFrame buttonFrame4;
-        private ButtonFrame buttonFrame5;
-        private ButtonFrame buttonFrame6;
-        private ButtonFrame buttonFrame7;
-        private ButtonFrame buttonFrame8;
-        private ButtonFrame buttonFrame9;
-        private ButtonFrame buttonFrame10;
+        private ButtonFrame ButQtjb;
+        private ButtonFrame ButHygl;
+        private ButtonFrame ButUpDown;
+        private ButtonFrame ButLogin;
+        private ButtonFrame ButPassEdit;
+        private ButtonFrame ButPosQuery;
+        private ButtonFrame ButTh;
+        private ButtonFrame ButExit;
+        private ButtonFrame ButSysSet;
         private ToolStripStatusLabel toolStripStatusLabel1;
         private IContainer components = null;
         public FrmPosMain()
@@ -66,8 +66,8 @@ namespace JalveNo
             textBox1.Focus();
         }
         /// <summary>
-        /// Keys follow the label digits, not the field numbers. For example, 2 opens buttonFrame8
-        /// ("2.前台退货"). This only fires while a child control has focus because KeyPreview is set.
+        /// Each key is the digit on its button's label. This only fires while a child control has
+        /// focus because KeyPreview is set.
         /// Both 0 and Escape close the form.
         /// </summary>
         private void FrmPosMain_KeyDown(object sender, KeyEventArgs e)
@@ -76,71 +76,71 @@ namespace JalveNo
             {
                 case Keys.D1:
                 case Keys.NumPad1:
-                    buttonFrame1_Click(sender, e);
+                    ButXs_Click(sender, e);
                     break;
                 case Keys.D2:
                 case Keys.NumPad2:
-                    buttonFrame8_Click(sender, e);
+                    ButTh_Click(sender, e);
                     break;
                 case Keys.D3:
                 case Keys.NumPad3:
-                    buttonFrame2_Click(sender, e);
+                    ButQtjb_Click(sender, e);
                     break;
                 case Keys.D4:
                 case Keys.NumPad4:
-                    buttonFrame7_Click(sender, e);
+                    ButPosQuery_Click(sender, e);
                     break;
                 case Keys.D5:
                 case Keys.NumPad5:
-                    buttonFrame3_Click(sender, e);
+                    ButHygl_Click(sender, e);
                     break;
                 case Keys.D6:
                 case Keys.NumPad6:
-                    buttonFrame6_Click(sender, e);
+                    ButPassEdit_Click(sender, e);
                     break;
                 case Keys.D7:
                 case Keys.NumPad7:
-                    buttonFrame4_Click(sender, e);
+                    ButUpDown_Click(sender, e);
                     break;
                 case Keys.D8:
                 case Keys.NumPad8:
-                    buttonFrame5_Click(sender, e);
+                    ButLogin_Click(sender, e);
                     break;
                 case Keys.D9:
                 case Keys.NumPad9:
-                    buttonFrame10_Click(sender, e);
+                    ButSysSet_Click(sender, e);
                     break;
                 case Keys.D0:
                 case Keys.NumPad0:
-                    buttonFrame9_Click(sender, e);
+                    ButExit_Click(sender, e);
                     break;
                 case Keys.Escape:
-                    buttonFrame9_Click(sender, e);
+                    ButExit_Click(sender, e);
                     break;
             }
         }
-        private void buttonFrame1_Click(object sender, EventArgs e)
+        private void ButXs_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
             var frmPosXsEdit = new Frm.FrmPosXsEdit("K");
             frmPosXsEdit.ShowDialog();
             frmPosXsEdit.Dispose();
         }
-        private void buttonFrame8_Click(object sender, EventArgs e)
+        private void ButTh_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
             var frmPosXsEdit = new Frm.FrmPosXsEdit("T");
             frmPosXsEdit.ShowDialog();
             frmPosXsEdit.Dispose();
         }
-        private void buttonFrame2_Click(object sender, EventArgs e)
+        private void ButQtjb_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
             var frmQtjb = new FrmQtjb();
             frmQtjb.ShowDialog();
             frmQtjb.Dispose();
         }
-        private void buttonFrame7_Click(object sender, EventArgs e)
+        private void ButPosQuery_Click(object sender, EventArgs e)
         {
             var frm = new FrmPosQuery();
             frm.ShowDialog();
@@ -148,7 +148,7 @@ namespace JalveNo
             textBox1.Focus();
         }
 
-        private void buttonFrame3_Click(object sender, EventArgs e)
+        private void ButHygl_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
             var frmHyglBrow = new ZnJxc.Ihygl.FrmHyglBrow();
@@ -157,13 +157,13 @@ namespace JalveNo
             frmHyglBrow.Dispose();
         }
 
-        private void buttonFrame6_Click(object sender, EventArgs e)
+        private void ButPassEdit_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
             JxcMyCommon.PassEdit(_strBm);
         }
 
-        private void buttonFrame4_Click(object sender, EventArgs e)
+        private void ButUpDown_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
             var frmUpDown = new FrmUpDown();
@@ -171,7 +171,7 @@ namespace JalveNo
             frmUpDown.Dispose();
         }
 
-        private void buttonFrame5_Click(object sender, EventArgs e)
+        private void ButLogin_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
             var frmLogin = new FrmLogin();
@@ -182,7 +182,7 @@ namespace JalveNo
             Init();
         }
 
-        private void buttonFrame10_Click(object sender, EventArgs e)
+        private void ButSysSet_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
             var frmSysSet = new ZnJxc.Ajcsj.FrmSysSet();
@@ -192,7 +192,7 @@ namespace JalveNo
             frmSysSet.Dispose();
         }
 
-        private void buttonFrame9_Click(object sender, EventArgs e)
+        private void ButExit_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -234,17 +234,17 @@ namespace JalveNo
             toolStripStatusLabel2 = new ToolStripStatusLabel();
             Lsr = new ToolStripStatusLabel();
             toolStripStatusLabel1 = new ToolStripStatusLabel();
-            buttonFrame1 = new ButtonFrame();
+            ButXs = new ButtonFrame();
             textBox1 = new TextBox();
-            buttonFrame2 = new ButtonFrame();
-            buttonFrame3 = new ButtonFrame();
-            buttonFrame4 = new ButtonFrame();
-            buttonFrame5 = new ButtonFrame();
-            buttonFrame6 = new ButtonFrame();
-            buttonFrame7 = new ButtonFrame();
-            buttonFrame8 = new ButtonFrame();
-            buttonFrame9 = new ButtonFrame();
-            buttonFrame10 = new ButtonFrame();
+            ButQtjb = new ButtonFrame();
+            ButHygl = new ButtonFrame();
+            ButUpDown = new ButtonFrame();
+            ButLogin = new ButtonFrame();
+            ButPassEdit = new ButtonFrame();
+            ButPosQuery = new ButtonFrame();
+            ButTh = new ButtonFrame();
+            ButExit = new ButtonFrame();
+            ButSysSet = new ButtonFrame();
             statusStrip1.SuspendLayout();
             SuspendLayout();
             // statusStrip1
@@ -275,39 +275,39 @@ namespace JalveNo
             toolStripStatusLabel1.Padding = new Padding(8, 0, 8, 0);
             toolStripStatusLabel1.Size = new Size(60, 17);
             toolStripStatusLabel1.Text = "授　权";
-            // buttonFrame1
-            SetupMenuButton(buttonFrame1, "buttonFrame1", new Point(243, 73), 0, "1.前台销售", buttonFrame1_Click);
+            // ButXs
+            SetupMenuButton(ButXs, "ButXs", new Point(243, 73), 0, "1.前台销售", ButXs_Click);
             // textBox1
             textBox1.Location = new Point(4407, 3330);
             textBox1.Name = "textBox1";
             textBox1.Size = new Size(11, 23);
             textBox1.TabIndex = 2;
-            // buttonFrame2 .. buttonFrame10
-            SetupMenuButton(buttonFrame2, "buttonFrame2", new Point(243, 114), 2, "3.前台交班", buttonFrame2_Click);
-            SetupMenuButton(buttonFrame3, "buttonFrame3", new Point(243, 155), 4, "5.会员管理", buttonFrame3_Click);
-            SetupMenuButton(buttonFrame4, "buttonFrame4", new Point(243, 196), 6, "7.上传下载", buttonFrame4_Click);
-            SetupMenuButton(buttonFrame5, "buttonFrame5", new Point(366, 196), 7, "8.换班登录", buttonFrame5_Click);
-            SetupMenuButton(buttonFrame6, "buttonFrame6", new Point(366, 155), 5, "6.修改密码", buttonFrame6_Click);
-            SetupMenuButton(buttonFrame7, "buttonFrame7", new Point(366, 114), 3, "4.销售明细", buttonFrame7_Click);
-            SetupMenuButton(buttonFrame8, "buttonFrame8", new Point(366, 73), 1, "2.前台退货", buttonFrame8_Click);
-            SetupMenuButton(buttonFrame9, "buttonFrame9", new Point(366, 237), 9, "0.退出系统", buttonFrame9_Click);
-            SetupMenuButton(buttonFrame10, "buttonFrame10", new Point(243, 237), 8, "9.系统设置", buttonFrame10_Click);
+            // the other menu buttons
+            SetupMenuButton(ButQtjb, "ButQtjb", new Point(243, 114), 2, "3.前台交班", ButQtjb_Click);
+            SetupMenuButton(ButHygl, "ButHygl", new Point(243, 155), 4, "5.会员管理", ButHygl_Click);
+            SetupMenuButton(ButUpDown, "ButUpDown", new Point(243, 196), 6, "7.上传下载", ButUpDown_Click);
+            SetupMenuButton(ButLogin, "ButLogin", new Point(366, 196), 7, "8.换班登录", ButLogin_Click);
+            SetupMenuButton(ButPassEdit, "ButPassEdit", new Point(366, 155), 5, "6.修改密码", ButPassEdit_Click);
+            SetupMenuButton(ButPosQuery, "ButPosQuery", new Point(366, 114), 3, "4.销售明细", ButPosQuery_Click);
+            SetupMenuButton(ButTh, "ButTh", new Point(366, 73), 1, "2.前台退货", ButTh_Click);
+            SetupMenuButton(ButExit, "ButExit", new Point(366, 237), 9, "0.退出系统", ButExit_Click);
+            SetupMenuButton(ButSysSet, "ButSysSet", new Point(243, 237), 8, "9.系统设置", ButSysSet_Click);
             // FrmPosMain
             AutoScaleMode = AutoScaleMode.None;
             BackgroundImage = Properties.Resources.POSBACK;
             BackgroundImageLayout = ImageLayout.Stretch;
             ClientSize = new Size(524, 341);
-            Controls.Add(buttonFrame9);
-            Controls.Add(buttonFrame10);
-            Controls.Add(buttonFrame5);
-            Controls.Add(buttonFrame6);
-            Controls.Add(buttonFrame7);
-            Controls.Add(buttonFrame8);
-            Controls.Add(buttonFrame4);
-            Controls.Add(buttonFrame3);
-            Controls.Add(buttonFrame2);
+            Controls.Add(ButExit);
+            Controls.Add(ButSysSet);
+            Controls.Add(ButLogin);
+            Controls.Add(ButPassEdit);
+            Controls.Add(ButPosQuery);
+            Controls.Add(ButTh);
+            Controls.Add(ButUpDown);
+            Controls.Add(ButHygl);
+            Controls.Add(ButQtjb);
             Controls.Add(textBox1);
-            Controls.Add(buttonFrame1);
+            Controls.Add(ButXs);
             Controls.Add(statusStrip1);
             Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
             Icon = (Icon)resources.GetObject("$this.Icon");
