@@ -98,8 +98,8 @@ namespace JalveNo.Frm
             this.t结帐.Size = new System.Drawing.Size(86, 23);
             this.t结帐.TabIndex = 4;
             this.t结帐.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t结帐.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t结帐.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t结帐.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t结帐.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label2
             // 
@@ -122,8 +122,8 @@ namespace JalveNo.Frm
             this.t修改.Size = new System.Drawing.Size(86, 23);
             this.t修改.TabIndex = 5;
             this.t修改.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t修改.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t修改.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t修改.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t修改.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label3
             // 
@@ -145,8 +145,8 @@ namespace JalveNo.Frm
             this.t全清.Size = new System.Drawing.Size(86, 23);
             this.t全清.TabIndex = 7;
             this.t全清.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t全清.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t全清.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t全清.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t全清.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label4
             // 
@@ -168,8 +168,8 @@ namespace JalveNo.Frm
             this.t删行.Size = new System.Drawing.Size(86, 23);
             this.t删行.TabIndex = 6;
             this.t删行.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t删行.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t删行.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t删行.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t删行.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label5
             // 
@@ -191,8 +191,8 @@ namespace JalveNo.Frm
             this.t会员.Size = new System.Drawing.Size(86, 23);
             this.t会员.TabIndex = 8;
             this.t会员.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t会员.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t会员.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t会员.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t会员.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label7
             // 
@@ -214,8 +214,8 @@ namespace JalveNo.Frm
             this.t帮助.Size = new System.Drawing.Size(86, 23);
             this.t帮助.TabIndex = 15;
             this.t帮助.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t帮助.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t帮助.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t帮助.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t帮助.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label8
             // 
@@ -237,8 +237,8 @@ namespace JalveNo.Frm
             this.t挂单.Size = new System.Drawing.Size(86, 23);
             this.t挂单.TabIndex = 10;
             this.t挂单.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t挂单.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t挂单.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t挂单.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t挂单.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label6
             // 
@@ -260,8 +260,8 @@ namespace JalveNo.Frm
             this.t表列.Size = new System.Drawing.Size(86, 23);
             this.t表列.TabIndex = 9;
             this.t表列.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t表列.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t表列.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t表列.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t表列.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label9
             // 
@@ -283,8 +283,8 @@ namespace JalveNo.Frm
             this.t解挂.Size = new System.Drawing.Size(86, 23);
             this.t解挂.TabIndex = 11;
             this.t解挂.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t解挂.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t解挂.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t解挂.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t解挂.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label10
             // 
@@ -306,8 +306,8 @@ namespace JalveNo.Frm
             this.t锁机.Size = new System.Drawing.Size(86, 23);
             this.t锁机.TabIndex = 13;
             this.t锁机.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t锁机.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t锁机.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t锁机.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t锁机.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label11
             // 
@@ -329,8 +329,8 @@ namespace JalveNo.Frm
             this.t钱箱.Size = new System.Drawing.Size(86, 23);
             this.t钱箱.TabIndex = 12;
             this.t钱箱.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t钱箱.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t钱箱.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t钱箱.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t钱箱.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label12
             // 
@@ -352,8 +352,8 @@ namespace JalveNo.Frm
             this.t字号.Size = new System.Drawing.Size(86, 23);
             this.t字号.TabIndex = 14;
             this.t字号.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t字号.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t字号.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t字号.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t字号.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label13
             // 
@@ -429,8 +429,8 @@ namespace JalveNo.Frm
             this.t仓库.Size = new System.Drawing.Size(86, 23);
             this.t仓库.TabIndex = 0;
             this.t仓库.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t仓库.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t仓库.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t仓库.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t仓库.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label17
             // 
@@ -452,8 +452,8 @@ namespace JalveNo.Frm
             this.t导购.Size = new System.Drawing.Size(86, 23);
             this.t导购.TabIndex = 1;
             this.t导购.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t导购.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t导购.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t导购.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t导购.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label14
             // 
@@ -475,8 +475,8 @@ namespace JalveNo.Frm
             this.t商品.Size = new System.Drawing.Size(86, 23);
             this.t商品.TabIndex = 2;
             this.t商品.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t商品.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t商品.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t商品.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t商品.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // label15
             // 
@@ -498,8 +498,8 @@ namespace JalveNo.Frm
             this.t数量.Size = new System.Drawing.Size(86, 23);
             this.t数量.TabIndex = 3;
             this.t数量.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.t数量.TextChanged += new System.EventHandler(this.myTextBox1_TextChanged);
-            this.t数量.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myTextBox1_KeyDown);
+            this.t数量.TextChanged += new System.EventHandler(this.KeyBox_TextChanged);
+            this.t数量.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyBox_KeyDown);
             // 
             // FrmKeySet
             // 

@@ -31,26 +31,26 @@ namespace JalveNo.Frm
         {
             foreach (Control c in myPanel1.Controls)
             {
-                var c2 = c as MyTextBox;
-                if (c2 != null)
+                var box = c as MyTextBox;
+                if (box != null)
                 {
                     // Each entry is "name,key text,key value". Every entry that does not match
                     // resets the box to "无", so a box ends with a value only if a matching entry
                     // breaks the loop. RunKey must be set before Load.
-                    foreach (string t in RunKey)
+                    foreach (string entry in RunKey)
                     {
-                        string[] t2 = t.Split(',');
+                        string[] parts = entry.Split(',');
                         // Substring(1) drops the leading "t" of the box name, so box "t结帐" matches
                         // entry "结帐". The length check skips the empty last entry left by the
                         // tab-terminated save.
-                        if (t2.Length >= 3 && c2.Name.Substring(1) == t2[0]) //如果名称相等
+                        if (parts.Length >= 3 && box.Name.Substring(1) == parts[0]) //如果名称相等
                         {
-                            c2.Text = t2[1];
-                            c2.Tag = t2[2];
+                            box.Text = parts[1];
+                            box.Tag = parts[2];
                             break;
                         }
-                        c2.Text = "无";
-                        c2.Tag = 0;
+                        box.Text = "无";
+                        box.Tag = 0;
                     }
                 }
             }
@@ -61,7 +61,7 @@ namespace JalveNo.Frm
             t仓库.Focus();
         }
 
-        private void myTextBox1_KeyDown(object sender, KeyEventArgs e)
+        private void KeyBox_KeyDown(object sender, KeyEventArgs e)
         {
             var t = (MyTextBox)sender;
             // Space and the modifier keys mean "no key" and clear the box.
@@ -86,13 +86,13 @@ namespace JalveNo.Frm
             {
                 foreach (Control c in myPanel1.Controls)
                 {
-                    var c2 = c as MyTextBox;
-                    if (c2 != null)
+                    var other = c as MyTextBox;
+                    if (other != null)
                     {
-                        if (c2.Name != t.Name && c2.Text.Trim() == t.Text.Trim())
+                        if (other.Name != t.Name && other.Text.Trim() == t.Text.Trim())
                         {
-                            c2.Text = "无";
-                            c2.Tag = 0;
+                            other.Text = "无";
+                            other.Tag = 0;
                         }
                     }
                 }
@@ -100,7 +100,7 @@ namespace JalveNo.Frm
 
         }
 
-        private void myTextBox1_TextChanged(object sender, EventArgs e)
+        private void KeyBox_TextChanged(object sender, EventArgs e)
         {
             var t = (MyTextBox)sender;
             t.ForeColor = t.Text == "无" ? System.Drawing.Color.Red : System.Drawing.Color.Black;
@@ -108,19 +108,19 @@ namespace JalveNo.Frm
 
         private void ButOk_Click(object sender, EventArgs e)
         {
-            string re = "";
+            string keyMap = "";
             foreach (Control c in myPanel1.Controls)
             {
-                var c2 = c as MyTextBox;
-                if (c2 != null)
+                var box = c as MyTextBox;
+                if (box != null)
                 {
-                    re += string.Format("{0},{1},{2}\t", c2.Name.Substring(1), c2.Text.Trim(), c2.Tag);
+                    keyMap += string.Format("{0},{1},{2}\t", box.Name.Substring(1), box.Text.Trim(), box.Tag);
                 }
             }
             // Single quotes are doubled so the text stays inside the SQL literal.
-            _runsqlcommon.ExecuteNonQuery(string.Format("UPDATE SY_SET SET LR='{0}' WHERE BM='A007'", re.Replace("'", "''")));
+            _runsqlcommon.ExecuteNonQuery(string.Format("UPDATE SY_SET SET LR='{0}' WHERE BM='A007'", keyMap.Replace("'", "''")));
             // The caller gets the new map in the same format that TextValue reads.
-            RunKey = re.Split('\t');
+            RunKey = keyMap.Split('\t');
             QuaromexMess.Message("数据更新成功!", 1, null);
             DialogResult = DialogResult.OK;
             Close();
