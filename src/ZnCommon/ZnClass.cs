@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
@@ -84,7 +85,7 @@ namespace ZnCommon.ZnClass
         /// <summary>Prints the lines of ht, then the grid's shown columns and rows on the default printer.</summary>
         public static void MyPrint(C1FlexGrid grid, int format, Hashtable ht)
         {
-            var lines = new ArrayList();
+            var lines = new List<string>();
             foreach (DictionaryEntry d in ht)
             {
                 lines.Add(d.Key + "：" + d.Value);
@@ -92,7 +93,7 @@ namespace ZnCommon.ZnClass
             lines.Sort();
             for (int r = 0; r < grid.Rows.Count; r++)
             {
-                var cells = new ArrayList { Convert.ToString(grid[r, 0]) };
+                var cells = new List<string> { Convert.ToString(grid[r, 0]) };
                 for (int c = 1; c < grid.Cols.Count; c++)
                 {
                     if (grid.Cols[c].Visible)
@@ -100,7 +101,7 @@ namespace ZnCommon.ZnClass
                         cells.Add(Convert.ToString(grid[r, c]));
                     }
                 }
-                lines.Add(string.Join("  ", (string[])cells.ToArray(typeof(string))).Trim());
+                lines.Add(string.Join("  ", cells).Trim());
             }
             using (var doc = new PrintDocument())
             using (var font = new Font("微软雅黑", 9F))
@@ -111,7 +112,7 @@ namespace ZnCommon.ZnClass
                     float y = e.MarginBounds.Top;
                     while (next < lines.Count && y + font.GetHeight(e.Graphics) <= e.MarginBounds.Bottom)
                     {
-                        e.Graphics.DrawString((string)lines[next++], font, Brushes.Black, e.MarginBounds.Left, y);
+                        e.Graphics.DrawString(lines[next++], font, Brushes.Black, e.MarginBounds.Left, y);
                         y += font.GetHeight(e.Graphics);
                     }
                     e.HasMorePages = next < lines.Count;
