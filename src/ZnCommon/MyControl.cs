@@ -54,7 +54,6 @@ namespace ZnCommon.MyControl
                     col.Move(pos++);
                 }
             }
-            grid.ExtendLastCol = grid.ExtendLastCol;
         }
 
         /// <summary>Adds a totals row over the named columns that the grid has; it is shown only.</summary>

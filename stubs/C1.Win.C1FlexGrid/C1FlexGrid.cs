@@ -219,18 +219,20 @@ namespace C1.Win.C1FlexGrid
 
     public class Column
     {
-        internal Column(DataGridViewColumn column, int index) { GridColumn = column; Index = index; }
+        private readonly C1FlexGrid _owner;
+        internal Column(C1FlexGrid owner, DataGridViewColumn column, int index) { _owner = owner; GridColumn = column; Index = index; }
         internal DataGridViewColumn GridColumn { get; }
         public int Index { get; }
         public string Name { get { return GridColumn.Name; } }
         public string Caption { get { return GridColumn.HeaderText; } set { GridColumn.HeaderText = value; } }
         public int Width { get { return GridColumn.Width; } set { GridColumn.Width = value; } }
-        public bool Visible { get { return GridColumn.Visible; } set { GridColumn.Visible = value; } }
+        public bool Visible { get { return GridColumn.Visible; } set { GridColumn.Visible = value; _owner.ApplyColumnModes(); } }
 
         /// <summary>Moves the column to another position (1 is the first column after the row header).</summary>
         public void Move(int index)
         {
             GridColumn.DisplayIndex = Math.Max(0, Math.Min(index - 1, GridColumn.DataGridView.ColumnCount - 1));
+            _owner.ApplyColumnModes();
         }
     }
 
@@ -248,7 +250,7 @@ namespace C1.Win.C1FlexGrid
             get
             {
                 var c = _owner.Grid.Columns.Cast<DataGridViewColumn>().OrderBy(x => x.DisplayIndex).ElementAt(index - 1);
-                return new Column(c, index);
+                return new Column(_owner, c, index);
             }
         }
 
@@ -257,7 +259,7 @@ namespace C1.Win.C1FlexGrid
             get
             {
                 var c = _owner.Grid.Columns[name];
-                return c == null ? null : new Column(c, c.DisplayIndex + 1);
+                return c == null ? null : new Column(_owner, c, c.DisplayIndex + 1);
             }
         }
 
